@@ -1,0 +1,9 @@
+namespace Hope.Client.Common.OperationModel
+{
+    public class MyOperation2
+    {
+        public void Test()
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Hope.Client.Common.OperationModel;
+
+namespace Hope.Client.Common
+{
+    public class VideoPlayer
+    {
+    }
+}

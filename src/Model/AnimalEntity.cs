@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using Hope.Common.Protocol;
+using MongoDB.Bson;
+using MongoDB.Bson.Serialization.Attributes;
+
+namespace Hope.Common.Model
+{
+    using Header;
+    using MongoDB.Bson.Serialization.Attributes;
+
+    public class AnimalEntity : EntityBase
+    {
+        [NetworkDataMember(Code = 1)]
+        public short AnimalTypeId { get; set; }
+
+        [NetworkDataMember(Code = 2)]
+        public string NickName { get; set; }
+
+        [NetworkDataMember(Code = 3)]
+        public int Level { get; set; }
+
+        [NetworkDataMember(Code = 4)]
+        public bool Active { get; set; }
+
+        [NetworkDataMember(Code = 24)]
+        public bool ReceiveExp { get; set; }
+
+        [NetworkDataMember(Code = 5)]
+        public ObjectId OwnerId { get; set; }
+
+        [NetworkDataMember(Code = 6)]
+        public long Exp { get; set; }
+
+        [NetworkDataMember(Code = 7)]
+        public long ExpMax { get; set; }
+
+        [NetworkDataMember(Code = 8)]
+        public short Growth { get; set; }
+
+        [NetworkDataMember(Code = 9)]
+        public int Score { get; set; }
+
+        [NetworkDataMember(Code = 10)]
+        public byte Star { get; set; }
+        [NetworkDataMember(Code = 11)]
+        public CreatureAttribute Attribute { get; set; } = new CreatureAttribute();
+
+        [NetworkDataMember(Code = 12)]
+        public List<IntItem> Gains { get; set; } = new List<IntItem>();
+        [NetworkDataMember(Code = 13)]
+        public List<ByteItem> FixSpells { get; set; } = new List<ByteItem>();
+
+        [NetworkDataMember(Code = 14)]
+        public List<ByteItem> RandomSpells { get; set; } = new List<ByteItem>();
+
+        [NetworkDataMember(Code = 23)]
+        public int AnimalPower { get; set; } = 0;
+
+        [NetworkDataMember(Code = 22), BsonIgnore]
+        public bool FollowMe { get; set; }
+        public int GetHash()
+        {
+            int result = 0;
+            result ^= Id.ToString().GetHashCode();
+            result ^= NickName.GetHashCode();
+            result ^= Level.GetHashCode();
+            result ^= Active.GetHashCode();
+            return result;
+        }
+
+    }
+}

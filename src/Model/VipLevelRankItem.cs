@@ -1,0 +1,40 @@
+using Hope.Common.Protocol;
+using MongoDB.Bson;
+
+namespace Hope.Common.Model
+{
+    /// <summary>
+    /// VIP等级榜
+    /// </summary>
+    public class VipLevelRankItem
+    {
+        /// <summary>
+        /// 主角Id
+        /// </summary>
+        public ObjectId Id = new ObjectId();
+
+        /// <summary>
+        /// 名次
+        /// </summary>
+        [NetworkDataMember(Code = 1)]
+        public byte Rank { get; set; }
+
+        /// <summary>
+        /// 主角昵称
+        /// </summary>
+        [NetworkDataMember(Code = 2)]
+        public string PlayerName { get; set; }
+
+        /// <summary>
+        /// 门派名
+        /// </summary>
+        [NetworkDataMember(Code = 3)]
+        public string FactionName { get; set; }
+
+        /// <summary>
+        /// VIP等级
+        /// </summary>
+        [NetworkDataMember(Code = 4)]
+        public byte Level { get; set; }
+    }
+}
