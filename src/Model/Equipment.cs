@@ -1,5 +1,4 @@
 using Hope.Common.Code;
-using Hope.Common.Extension;
 using Hope.Common.Header;
 using Hope.Common.Meta.Model;
 using Hope.Common.Model;

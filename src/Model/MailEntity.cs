@@ -1,5 +1,4 @@
 using Hope.Common.Code;
-using Hope.Common.Data;
 using Hope.Common.Header;
 using Hope.Common.Protocol;
 using MongoDB.Bson;

@@ -1,9 +1,7 @@
 using ExcelDataReader;
-using Hope.Common.Formatter.Formatters.Http;
 using Hope.Common.Meta;
 using Hope.Common.Meta.Model;
 using Hope.Common.Protocol;
-using Hope.Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.Data;

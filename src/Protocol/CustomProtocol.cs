@@ -12,7 +12,10 @@ namespace Hope.Common.Protocol
     {
         public static byte[] SerializeDataContract(object x)
         {
-            return null;
+            MemoryStream mStream = new MemoryStream();
+            BinaryFormatter bf = new BinaryFormatter();
+            bf.Serialize(mStream, x);
+            return mStream.ToArray();
         }
 
         public static object DeserializeDataContract(byte[] data)

@@ -39,11 +39,11 @@ namespace Hope.Common.Protocol
                 var type = typeof(T).GetProperty(pro.Name);
                 MemberExpression fromExp = Expression.Property(x, type);
                 MemberExpression targetExp = Expression.Property(y, type); //拿到成员信息
-                // These types are assigned by value. Any other property type is handled
-                // recursively below.
+                // Strings and value types (primitives, enums, ObjectId, DateTime, structs) are
+                // assigned by value. Any other property type is handled recursively below.
                 if (pro.PropertyType.IsPrimitive
                     || pro.PropertyType.Equals(typeof(string))
-                    || pro.PropertyType.IsEnum || pro.PropertyType == typeof(MongoDB.Bson.ObjectId)) //判断是否是基础数据类型
+                    || pro.PropertyType.IsEnum || pro.PropertyType.IsValueType) //判断是否是基础数据类型
                 { 
                     //如果是基础类型，直接赋值
                     var assign = Expression.Assign(targetExp, fromExp);

@@ -1,5 +1,3 @@
-using Hope.Common.API;
-
 namespace Hope.Common.Protocol
 {
     public class GameGoodObject

@@ -58,9 +58,16 @@ namespace Hope.Common.Protocol
                 var tagCode = Expression.Constant(hopeDataAttr.Code, typeof(byte));
                 var property1 = Expression.Property(child, property);
                 // Boxing lets value-type properties go into the object slot. A list property is
-                // stored as the list object itself, while the deserializer reads an object[] under
-                // the same code.
-                var exp2 = Expression.Convert(property1, typeof(object));
+                // stored as an object[] of its items, the form the deserializer reads under the
+                // same code.
+                Expression exp2 = Expression.Convert(property1, typeof(object));
+                if (typeof(IList).IsAssignableFrom(property.PropertyType))
+                {
+                    exp2 = Expression.Condition(Expression.Equal(property1, Expression.Constant(null)), exp2,
+                        Expression.Call(typeof(Enumerable), "ToArray", new[] { typeof(object) },
+                            Expression.Call(typeof(Enumerable), "Cast", new[] { typeof(object) }, property1)),
+                        typeof(object));
+                }
 
                 blockBody.Add(Expression.Call(dic, addInfo,
                     tagCode, exp2

@@ -1,5 +1,3 @@
-using Hope.Common.Utility;
-
 namespace Hope.Client.Common.MetaModel
 {
     /// <summary>

@@ -1,0 +1,6 @@
+namespace Hope.Common.Code
+{
+    public enum CurrencyTypeCode : byte
+    {
+    }
+}

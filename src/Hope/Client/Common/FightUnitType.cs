@@ -1,0 +1,6 @@
+namespace Hope.Client.Common
+{
+    public enum FightUnitType : byte
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Hope.Client.Common.MetaModel
+{
+    public enum AnimalCategory : byte
+    {
+    }
+}
