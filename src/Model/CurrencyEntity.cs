@@ -80,7 +80,7 @@ namespace Hope.Common.Model
         /// <summary>
         /// 流水类型
         /// </summary>
-        [NetworkDataMember(Code = 2)]
+        [NetworkDataMember(Code = 6)]
         public Code.TransactionTypeCode TransactionType { get; set; }
 
         /// <summary>

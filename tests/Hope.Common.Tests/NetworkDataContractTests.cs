@@ -4,6 +4,8 @@ using Hope.Common.Model;
 using Hope.Common.Protocol;
 using MongoDB.Bson;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace Hope.Common.Tests
@@ -72,6 +74,21 @@ namespace Hope.Common.Tests
             Assert.Equal(mails[1].Id, dicList[1][0]);
             Assert.Equal("a", dicList[0][2]);
             Assert.Equal(1001, ((IntIntItem)((object[])dicList[0][4])[0]).Id);
+        }
+
+        [Fact]
+        public void EveryTypeGivesEachCodeToOneProperty()
+        {
+            foreach (var type in typeof(EntityBase).Assembly.GetTypes())
+            {
+                var codes = type.GetProperties()
+                    .Where(p => p.CanWrite)
+                    .Select(p => p.GetCustomAttribute<NetworkDataMemberAttribute>())
+                    .Where(a => a != null && !a.Ignore)
+                    .Select(a => a.Code)
+                    .ToList();
+                Assert.True(codes.Count == codes.Distinct().Count(), type.FullName + " gives one code to two properties");
+            }
         }
     }
 }
