@@ -414,7 +414,7 @@ namespace Hope.Common.Code
         VIP_领取元宝俸禄 = 3902,
         VIP_捐献元宝 = 3903,
 
-        VIP_捐献返还 = 3902,
+        VIP_捐献返还 = 3904,
 
         /// <summary>
         /// SLG codes run 4001–4036 with gaps, for example 4012, 4013 and 4016–4018.

@@ -49,6 +49,13 @@ namespace Hope.Common.Protocol
                     var assign = Expression.Assign(targetExp, fromExp);
                     body.Add(assign);
                 }
+                else if (pro.PropertyType.IsArray)
+                {
+                    // An array has no parameterless constructor, so y gets a copy of x's array, or
+                    // null. Its items are shared, as in CopyList.
+                    body.Add(Expression.Assign(targetExp, Expression.Condition(Expression.Equal(fromExp, Expression.Constant(null)),
+                        Expression.Constant(null, pro.PropertyType), Expression.Convert(Expression.Call(fromExp, "Clone", null), pro.PropertyType))));
+                }
                 else//非基础类型
                 {
                     //实例化资源对象
@@ -66,8 +73,9 @@ namespace Hope.Common.Protocol
                                   Expression.Equal(targetExp, Expression.Constant(null)),
                                   Expression.Assign(targetExp,
                                     Expression.New(pro.PropertyType))));//判断目标是否为空，如果为空，则new一个新的对象
-                    // Generic types other than List<> get no statement at all, so such properties
-                    // are not copied.
+                    // A List<> is merged with CopyList and a Dictionary<,> is replaced by a copy of
+                    // x's. Other generic types get no statement at all, so such properties are not
+                    // copied.
                     if (pro.PropertyType.IsGenericType)
                     {
                         var type1 = pro.PropertyType.GetGenericArguments()[0];
@@ -85,6 +93,11 @@ namespace Hope.Common.Protocol
                             body.Add(blockExp);
                             continue;
 
+                        }
+                        if (pro.PropertyType.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+                        {
+                            var copyCtor = pro.PropertyType.GetConstructor(new[] { typeof(IDictionary<,>).MakeGenericType(pro.PropertyType.GetGenericArguments()) });
+                            body.Add(Expression.Block(objInstantiate, Expression.Assign(targetExp, Expression.New(copyCtor, fromExp))));
                         }
                     }
                     else

@@ -148,7 +148,15 @@ namespace Hope.Common.Protocol
                     bool isInterfaceCollection = pro.PropertyType.GetInterfaces().FirstOrDefault(p => p == typeof(System.Collections.IList)) != null;
                     if (isInterfaceCollection)//此属性是继承IList接口
                     {
-                        var arglist = pro.PropertyType.GetGenericArguments()[0];
+                        var arglist = pro.PropertyType.IsArray ? pro.PropertyType.GetElementType() : pro.PropertyType.GetGenericArguments()[0];
+                        if (pro.PropertyType.IsArray)
+                        {
+                            // An array has no Add, so it is made at once from the decoded items.
+                            var items = Expression.Convert(Expression.Property(dic, "Item", new Expression[] { Expression.Constant(proKeyLabel, typeof(byte)) }), typeof(object[]));
+                            var array = Expression.Call(typeof(Enumerable), "ToArray", new[] { arglist }, Expression.Call(typeof(Enumerable), "Cast", new[] { arglist }, items));
+                            body.Add(Expression.IfThen(Expression.Call(dic, "ContainsKey", null, Expression.Constant(proKeyLabel, typeof(byte))), Expression.Assign(Expression.Property(x, pro.Name), array)));
+                            continue;
+                        }
                         // A fresh collection replaces the property only when its tag is present.
                         // Otherwise the value from T's constructor stays.
                         var ctorW = Expression.Assign(Expression.Property(x, pro.Name), Expression.New(pro.PropertyType));

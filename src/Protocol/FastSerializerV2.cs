@@ -179,14 +179,14 @@ namespace Hope.Common.Protocol
                     if (attr != null || Debuger.debugMode)
                     {
                         byte i = Debuger.debugMode ? index : attr.Code;
-                        // Any property type implementing IList takes this path. Its first generic
-                        // argument is used as the element type, so a non-generic list has no
-                        // argument to read.
+                        // Any property type implementing IList takes this path. An array's element
+                        // type or a list's first generic argument is used as the element type, so a
+                        // non-generic list has no argument to read.
                         bool isList = property.PropertyType.GetInterfaces().FirstOrDefault(p => p == typeof(IList)) != null;
 
                         if (isList)
                         {
-                            MethodInfo m = typeof(HopeProtocol).GetMethods().FirstOrDefault(p => p.Name == "ConvertList").MakeGenericMethod(property.PropertyType.GetGenericArguments()[0]);
+                            MethodInfo m = typeof(HopeProtocol).GetMethods().FirstOrDefault(p => p.Name == "ConvertList").MakeGenericMethod(property.PropertyType.IsArray ? property.PropertyType.GetElementType() : property.PropertyType.GetGenericArguments()[0]);
                             // The property expression is passed as an argument, not assigned to,
                             // so the value reaches the property only through what ConvertList does
                             // with it.

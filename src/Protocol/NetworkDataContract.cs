@@ -121,10 +121,18 @@ namespace Hope.Common.Protocol
                                   .FirstOrDefault(p => p == typeof(IList)) != null;
                 if (isList)//如果属性是列表
                 {
-                    // The property must be a generic type such as List<T>. An array or a
+                    // The property must be an array or a generic type such as List<T>. A
                     // non-generic list has no generic argument here, and indexing [0] throws while
                     // the delegate is built.
-                    var itemType = property.PropertyType.GetGenericArguments()[0];
+                    var itemType = property.PropertyType.IsArray ? property.PropertyType.GetElementType() : property.PropertyType.GetGenericArguments()[0];
+                    if (property.PropertyType.IsArray)
+                    {
+                        // An array has no Add, so it is made at once from the stored items.
+                        var items = Expression.Convert(Expression.Property(dic, "Item", Expression.Constant(hopeDataAttr.Code, typeof(byte))), typeof(object[]));
+                        var array = Expression.Call(typeof(Enumerable), "ToArray", new[] { itemType }, Expression.Call(typeof(Enumerable), "Cast", new[] { itemType }, items));
+                        blockBody.Add(Expression.IfThen(Expression.Call(dic, "ContainsKey", null, Expression.Constant(hopeDataAttr.Code, typeof(byte))), Expression.Assign(Expression.Property(child, property.Name), array)));
+                        continue;
+                    }
                     //初始化列表
                     var initList = Expression.Assign(Expression.Property(child, property.Name),
                         Expression.New(property.PropertyType));

@@ -15,9 +15,8 @@ namespace Hope.Common.Protocol
         private static readonly Dictionary<Type, Func<TParent>> ChildDictionary = new Dictionary<Type, Func<TParent>>();
 
         /// <summary>
-        /// Uses the first public constructor found. It must take no arguments, or Expression.New
-        /// throws. With no public constructor, ctor is null and building fails. If childType does
-        /// not derive from TParent, TypeAs makes the factory return null.
+        /// Uses the public parameterless constructor. Without one, ctor is null and building fails.
+        /// If childType does not derive from TParent, TypeAs makes the factory return null.
         /// </summary>
         public static Func<TParent> GetNewFunction(Type childType)
         {
@@ -27,7 +26,7 @@ namespace Hope.Common.Protocol
 
             var y = Expression.Parameter(childType, "c");
             var lab = Expression.Label(childType);
-            var ctor = childType.GetConstructors().FirstOrDefault();
+            var ctor = childType.GetConstructor(Type.EmptyTypes);
             var body = Expression.Block(new[] { y},
                  Expression.Assign(y, Expression.New(ctor)),
                  Expression.Return(lab, y), Expression.Label(lab, y)

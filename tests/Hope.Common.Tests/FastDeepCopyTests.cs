@@ -11,6 +11,15 @@ namespace Hope.Common.Tests
 {
     public class FastDeepCopyTests
     {
+        public class Bag
+        {
+            public int[] Values { get; set; }
+
+            public Dictionary<int, int> Counts { get; set; }
+
+            public int? Limit { get; set; }
+        }
+
         [Fact]
         public void CopyObjectCopiesNestedObjectsListsAndDates()
         {
@@ -37,6 +46,20 @@ namespace Hope.Common.Tests
             Assert.Equal(100, target.Attribute.HpMax);
             Assert.NotSame(from.Gains, target.Gains);
             Assert.Equal(3, Assert.Single(target.Gains).V);
+        }
+
+        [Fact]
+        public void CopyObjectCopiesArraysDictionariesAndNullables()
+        {
+            var from = new Bag { Values = new[] { 1, 2 }, Counts = new Dictionary<int, int> { [1] = 10 }, Limit = 5 };
+
+            var target = FastDeepCopy<Bag>.CopyObject(from, new Bag());
+
+            Assert.Equal(new[] { 1, 2 }, target.Values);
+            Assert.NotSame(from.Values, target.Values);
+            Assert.Equal(from.Counts, target.Counts);
+            Assert.NotSame(from.Counts, target.Counts);
+            Assert.Equal(5, target.Limit);
         }
 
         [Fact]

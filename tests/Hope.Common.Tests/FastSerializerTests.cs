@@ -13,6 +13,13 @@ namespace Hope.Common.Tests
     /// </summary>
     public class FastSerializerTests
     {
+        public class ArrayHolder
+        {
+            public int[] Values { get; set; }
+
+            public string[] Names { get; set; }
+        }
+
         private static T RoundTrip<T>(T value)
         {
             return (T)FastSerializer<T>.Deserialize(FastSerializer<T>.Serialize(value));
@@ -62,6 +69,10 @@ namespace Hope.Common.Tests
             Assert.Equal(new Dictionary<int, int> { [1] = 10, [2] = 20 }, lottery.ExchangeCount);
 
             Assert.Equal(new byte[] { 0, 1, 2 }, RoundTrip(new DailyCheckinEntity { CheckinList = { 0, 1, 2 } }).CheckinList);
+
+            var arrays = RoundTrip(new ArrayHolder { Values = new[] { 4, 5 }, Names = new[] { "a", "b" } });
+            Assert.Equal(new[] { 4, 5 }, arrays.Values);
+            Assert.Equal(new[] { "a", "b" }, arrays.Names);
         }
 
         [Fact]

@@ -1,14 +1,23 @@
 using Hope.Client.Common;
+using Hope.Common.Code;
 using Hope.Common.Model;
 using Hope.Common.Protocol;
 using MongoDB.Bson;
 using System;
+using System.Linq;
 using Xunit;
 
 namespace Hope.Common.Tests
 {
     public class ModelTests
     {
+        [Fact]
+        public void EverySubEventHasItsOwnCode()
+        {
+            var codes = Enum.GetValues<SubEventCode>();
+            Assert.Equal(Enum.GetNames<SubEventCode>().Length, codes.Distinct().Count());
+        }
+
         [Fact]
         public void LandVectorKnowsItsRegionAndDistance()
         {

@@ -27,6 +27,9 @@ namespace Hope.Common.Tests
             public string Ignored { get; set; }
 
             public string Untagged { get; set; }
+
+            [NetworkDataMember(Code = 5)]
+            public int[] Scores { get; set; }
         }
 
         [Fact]
@@ -39,18 +42,20 @@ namespace Hope.Common.Tests
                 Action = FormationAction.攻击,
                 Gains = { new IntItem { Id = 1, V = 10 }, new IntItem { Id = 2, V = 20 } },
                 Ignored = "ignored",
-                Untagged = "untagged"
+                Untagged = "untagged",
+                Scores = new[] { 8, 9 }
             };
 
             var dic = NetworkDataContract<EntityBase>.Serialize(entity);
 
-            Assert.Equal(new byte[] { 0, 1, 2, 3 }, new SortedSet<byte>(dic.Keys));
+            Assert.Equal(new byte[] { 0, 1, 2, 3, 5 }, new SortedSet<byte>(dic.Keys));
             Assert.IsType<object[]>(dic[3]);
             var copy = (SampleEntity)NetworkDataContract<EntityBase>.Deserialize(dic, new SampleEntity());
             Assert.Equal(entity.Id, copy.Id);
             Assert.Equal(7, copy.Level);
             Assert.Equal(FormationAction.攻击, copy.Action);
             Assert.Equal(new[] { 10, 20 }, copy.Gains.ConvertAll(g => g.V));
+            Assert.Equal(new[] { 8, 9 }, copy.Scores);
             Assert.Null(copy.Ignored);
             Assert.Null(copy.Untagged);
 
