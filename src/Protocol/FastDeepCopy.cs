@@ -36,9 +36,9 @@ namespace Hope.Common.Protocol
                     continue;
                 // Looked up again by name. A property hidden with "new" would make this lookup
                 // ambiguous and throw.
-                var type = typeof(T).GetProperty(pro.Name);
-                MemberExpression fromExp = Expression.Property(x, type);
-                MemberExpression targetExp = Expression.Property(y, type); //拿到成员信息
+                var property = typeof(T).GetProperty(pro.Name);
+                MemberExpression fromExp = Expression.Property(x, property);
+                MemberExpression targetExp = Expression.Property(y, property); //拿到成员信息
                 // Strings and value types (primitives, enums, ObjectId, DateTime, structs) are
                 // assigned by value. Any other property type is handled recursively below.
                 if (pro.PropertyType.IsPrimitive
@@ -59,7 +59,6 @@ namespace Hope.Common.Protocol
                 else//非基础类型
                 {
                     //实例化资源对象
-                    var targetV = Expression.Label(typeof(bool));
                     // The source property is also set to a new instance when it is null, so
                     // copying can change x as well as y. Expression.New needs a parameterless
                     // constructor, or building the copier throws.
@@ -78,16 +77,15 @@ namespace Hope.Common.Protocol
                     // copied.
                     if (pro.PropertyType.IsGenericType)
                     {
-                        var type1 = pro.PropertyType.GetGenericArguments()[0];
                         if (pro.PropertyType.GetGenericTypeDefinition() == typeof(List<>))
                         {
                             // Written out once, when the copier for T is built, not on every copy.
                             Console.WriteLine("copy list property " + pro.Name + ",type is " + pro.PropertyType?.ToString());
 
-                            var cpval = typeof(FastDeepCopy<>).MakeGenericType(new Type[] { pro.PropertyType.GetGenericArguments()[0] });
+                            var copierType = typeof(FastDeepCopy<>).MakeGenericType(new Type[] { pro.PropertyType.GetGenericArguments()[0] });
                             // Both lists are non-null by the time this call runs, because the two
                             // instantiation blocks come first in the same block.
-                            var callCpFunc = Expression.Call(cpval.GetMethod("CopyList", new[] { pro.PropertyType, pro.PropertyType }), fromExp, targetExp);
+                            var callCpFunc = Expression.Call(copierType.GetMethod("CopyList", new[] { pro.PropertyType, pro.PropertyType }), fromExp, targetExp);
 
                             var blockExp = Expression.Block(objInstantiate, toObjInstantiate, callCpFunc);
                             body.Add(blockExp);
@@ -102,8 +100,8 @@ namespace Hope.Common.Protocol
                     }
                     else
                     {
-                        var val = typeof(FastDeepCopy<>).MakeGenericType(new Type[] { pro.PropertyType });
-                        var callCpFunc = Expression.Call(val.GetMethod("CopyObject", new[] { pro.PropertyType, pro.PropertyType }), fromExp, targetExp);
+                        var copierType = typeof(FastDeepCopy<>).MakeGenericType(new Type[] { pro.PropertyType });
+                        var callCpFunc = Expression.Call(copierType.GetMethod("CopyObject", new[] { pro.PropertyType, pro.PropertyType }), fromExp, targetExp);
                         var blockExp = Expression.Block(objInstantiate, toObjInstantiate, callCpFunc);
                         body.Add(blockExp);
                     }

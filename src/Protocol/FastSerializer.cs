@@ -50,13 +50,13 @@ namespace Hope.Common.Protocol
                     continue;
                 }
                 {
-                    var type = typeof(T).GetProperty(pro.Name);
-                    MemberExpression fromExp = Expression.Property(x, type); // 得到 x 的属性成员; 参数1:从哪个成员那获得值，参数2:取值的方式
+                    var property = typeof(T).GetProperty(pro.Name);
+                    MemberExpression fromExp = Expression.Property(x, property); // 得到 x 的属性成员; 参数1:从哪个成员那获得值，参数2:取值的方式
                     // In debug mode the position replaces the declared Code. Sender and receiver
                     // must agree on the mode.
                     var labelCode = Expression.Constant(Debuger.debugMode ? idx : netAttr.Code, typeof(byte));
 
-                    var blobkedLabel = Expression.Constant(true, typeof(bool));
+                    var withCode = Expression.Constant(true, typeof(bool));
                     //判断此属性类型
                     /***
                      * 当前属性类型不是枚举
@@ -73,7 +73,7 @@ namespace Hope.Common.Protocol
                         // Enums are written as a single byte. Values outside 0 to 255 are cut down
                         // by the conversion.
                         var method = typeof(HopeProtocol).GetMethod("Serialize", new[] { typeof(byte), typeof(byte), typeof(MemoryStream), typeof(bool) });//创建序列化扩展方法
-                        body.Add(Expression.Call(method, Expression.Convert(fromExp, typeof(byte)), labelCode, ms, blobkedLabel));
+                        body.Add(Expression.Call(method, Expression.Convert(fromExp, typeof(byte)), labelCode, ms, withCode));
                     }
                     else if (pro.PropertyType.IsGenericType//其次如果是List泛型且泛型限定为类（非原始类型或string）需执行加载序列化
                                       && pro.PropertyType.GetGenericTypeDefinition() == typeof(List<>)
@@ -86,7 +86,7 @@ namespace Hope.Common.Protocol
                         // property type.
                         var methodCustom = typeof(HopeProtocol).GetMethods().FirstOrDefault(p => p.Name == "SerializeListCustom");
                         methodCustom = methodCustom.MakeGenericMethod(proType);
-                        body.Add(Expression.Call(methodCustom, fromExp, labelCode, ms, blobkedLabel));
+                        body.Add(Expression.Call(methodCustom, fromExp, labelCode, ms, withCode));
                         continue;
                     }
                     else
@@ -95,7 +95,7 @@ namespace Hope.Common.Protocol
                         // and building the call then throws while the static fields are
                         // initialized.
                         var method = typeof(HopeProtocol).GetMethod("Serialize", new[] { pro.PropertyType, typeof(byte), typeof(MemoryStream), typeof(bool) });//创建序列化扩展方法
-                        body.Add(Expression.Call(method, fromExp, labelCode, ms, blobkedLabel));
+                        body.Add(Expression.Call(method, fromExp, labelCode, ms, withCode));
                     }
                 }
 
@@ -161,12 +161,12 @@ namespace Hope.Common.Protocol
                         // Otherwise the value from T's constructor stays.
                         var ctorW = Expression.Assign(Expression.Property(x, pro.Name), Expression.New(pro.PropertyType));
 
-                        var ctor = Expression.Convert(Expression.Property(dic, "Item", new Expression[] { Expression.Constant(proKeyLabel, typeof(byte)) }), typeof(object[]));
+                        var itemArray = Expression.Convert(Expression.Property(dic, "Item", new Expression[] { Expression.Constant(proKeyLabel, typeof(byte)) }), typeof(object[]));
                         var loopVar = Expression.Parameter(typeof(object), "loopVar");
                         //定义每一次接收参数的执行表达
                         var eachBlock = Expression.Call(Expression.Property(x, pro.Name), "Add", null, Expression.Convert(loopVar, arglist));
                         //判断是否为数组遍历执行
-                        var ex = HopeProtocol.ForEach(ctor, loopVar, eachBlock);
+                        var ex = HopeProtocol.ForEach(itemArray, loopVar, eachBlock);
                         var containCall = typeof(System.Collections.Generic.IDictionary<byte, object>).GetMethod("ContainsKey");
 
                         var containExpression = Expression.Call(dic, containCall, new Expression[] { Expression.Constant(proKeyLabel, typeof(byte)) });
@@ -179,11 +179,11 @@ namespace Hope.Common.Protocol
                         // A direct cast from the decoded object. An enum property needs the
                         // decoded value to be boxed as that enum type, or unboxing throws at
                         // runtime.
-                        var ctor = Expression.Convert(Expression.Property(dic, "Item", new Expression[] { Expression.Constant(proKeyLabel, typeof(byte)) }), pro.PropertyType);
+                        var value = Expression.Convert(Expression.Property(dic, "Item", new Expression[] { Expression.Constant(proKeyLabel, typeof(byte)) }), pro.PropertyType);
                         var containCall = typeof(System.Collections.Generic.IDictionary<byte, object>).GetMethod("ContainsKey");
 
                         var containExpression = Expression.Call(dic, containCall, new Expression[] { Expression.Constant(proKeyLabel, typeof(byte)) });
-                        body.Add(Expression.IfThen(containExpression, Expression.Block(Expression.Assign(ep, ctor))));
+                        body.Add(Expression.IfThen(containExpression, Expression.Block(Expression.Assign(ep, value))));
                     }
                 }
             }
