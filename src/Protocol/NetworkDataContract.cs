@@ -56,21 +56,21 @@ namespace Hope.Common.Protocol
                     continue;
 
                 var tagCode = Expression.Constant(hopeDataAttr.Code, typeof(byte));
-                var property1 = Expression.Property(child, property);
+                var propertyExp = Expression.Property(child, property);
                 // Boxing lets value-type properties go into the object slot. A list property is
                 // stored as an object[] of its items, the form the deserializer reads under the
                 // same code.
-                Expression exp2 = Expression.Convert(property1, typeof(object));
+                Expression value = Expression.Convert(propertyExp, typeof(object));
                 if (typeof(IList).IsAssignableFrom(property.PropertyType))
                 {
-                    exp2 = Expression.Condition(Expression.Equal(property1, Expression.Constant(null)), exp2,
+                    value = Expression.Condition(Expression.Equal(propertyExp, Expression.Constant(null)), value,
                         Expression.Call(typeof(Enumerable), "ToArray", new[] { typeof(object) },
-                            Expression.Call(typeof(Enumerable), "Cast", new[] { typeof(object) }, property1)),
+                            Expression.Call(typeof(Enumerable), "Cast", new[] { typeof(object) }, propertyExp)),
                         typeof(object));
                 }
 
                 blockBody.Add(Expression.Call(dic, addInfo,
-                    tagCode, exp2
+                    tagCode, value
                 ));
 
             }
@@ -79,9 +79,9 @@ namespace Hope.Common.Protocol
             blockBody.Add(dic);
 
 
-            BlockExpression ift = Expression.Block(new[] { dic }, blockBody);
+            BlockExpression block = Expression.Block(new[] { dic }, blockBody);
 
-            var lambdaExpression = Expression.Lambda<Func<T, Dictionary<byte, object>>>(ift, t);
+            var lambdaExpression = Expression.Lambda<Func<T, Dictionary<byte, object>>>(block, t);
 
             childSeFunc = lambdaExpression.Compile();
             ChildSerializeDic.Add(childType, childSeFunc);
@@ -137,17 +137,17 @@ namespace Hope.Common.Protocol
                     var initList = Expression.Assign(Expression.Property(child, property.Name),
                         Expression.New(property.PropertyType));
                     //元素转换
-                    var arrExp2 = Expression.Convert(
+                    var itemArray = Expression.Convert(
                         Expression.Property(dic, "Item", Expression.Constant(hopeDataAttr.Code, typeof(byte))),
                         typeof(object[]));
                     //元素
                     var loopV = Expression.Parameter(typeof(object), "loopVar");
                     // Each element is cast to the item type. An element of another type throws
                     // InvalidCastException.
-                    MethodCallExpression exp4 = Expression.Call(Expression.Property(child, property.Name), "Add", null, Expression.Convert(loopV, itemType));
+                    MethodCallExpression addItem = Expression.Call(Expression.Property(child, property.Name), "Add", null, Expression.Convert(loopV, itemType));
                     // Loops over the array stored under the code. That value must cast to
                     // object[]: a string[] passes through array covariance, while an int[] throws.
-                    var arrExp5 = HopeProtocol.ForEach(arrExp2, loopV, exp4);
+                    var addItems = HopeProtocol.ForEach(itemArray, loopV, addItem);
 
                     //是否包含key
                     MethodInfo containsMethod = typeof(IDictionary<byte, object>).GetMethod("ContainsKey");
@@ -156,11 +156,11 @@ namespace Hope.Common.Protocol
                                             );
                     // The reset to a new empty list and the fill run only when the code is
                     // present. When it is absent, the existing list and its items stay untouched.
-                    blockBody.Add(Expression.IfThen(containsKey, Expression.Block(initList, arrExp5)));
+                    blockBody.Add(Expression.IfThen(containsKey, Expression.Block(initList, addItems)));
                 }
                 else
                 {
-                    var valueExpNotConvert = Expression.Property(child, property.Name);
+                    var target = Expression.Property(child, property.Name);
                     // Unboxes or casts to the exact property type. A boxed int stored for a long
                     // property throws InvalidCastException, and null for a value-type property
                     // throws.
@@ -180,7 +180,7 @@ namespace Hope.Common.Protocol
                     // KeyNotFoundException.
                     blockBody.Add(Expression.IfThen(containsKey,
                         Expression.Block(
-                            Expression.Assign(valueExpNotConvert, valueExp)
+                            Expression.Assign(target, valueExp)
                         )));
 
                 }
@@ -189,9 +189,9 @@ namespace Hope.Common.Protocol
 
             // The block's value is t, the same object that was passed in.
             blockBody.Add(t);
-            BlockExpression ift = Expression.Block(blockBody);
+            BlockExpression block = Expression.Block(blockBody);
 
-            var lambdaExpression = Expression.Lambda<Func<Dictionary<byte, object>, T, T>>(ift, dic, t);
+            var lambdaExpression = Expression.Lambda<Func<Dictionary<byte, object>, T, T>>(block, dic, t);
 
             childDeFunc = lambdaExpression.Compile();
             ChildDeserializeDic.Add(childType, childDeFunc);
