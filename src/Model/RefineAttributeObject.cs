@@ -43,13 +43,13 @@ namespace Hope.Common.Model
 
                 // Column 4 has the form "Name=a-b-c-d#Name=a-b-c-d", one entry per gain separated
                 // by '#'.
-                var param1 = reader.GetString(4);
-                var param1Array = param1.Split('#');
+                var gainsColumn = reader.GetString(4);
+                var gainEntries = gainsColumn.Split('#');
 
-                foreach (var item in param1Array)
+                foreach (var item in gainEntries)
                 {
-                    var yyy = item.Split('=');
-                    var gainName = yyy[0];
+                    var nameAndRange = item.Split('=');
+                    var gainName = nameAndRange[0];
                     // The gain table must be loaded before this table, or every gain name is
                     // reported as wrong and skipped.
                     var gain = MetaTable<GainObject>.ItemList.FirstOrDefault(p => p.Name == gainName);
@@ -62,11 +62,11 @@ namespace Hope.Common.Model
 
                     // The four numbers are normal min, normal max, high min and high max in that
                     // order; "攻击=1-5-6-10" gives normal 1..5 and high 6..10.
-                    var zzz = yyy[1].Split('-');
-                    var normalMin = Convert.ToInt32(zzz[0]);
-                    var normalMax = Convert.ToInt32(zzz[1]);
-                    var highMin = Convert.ToInt32(zzz[2]);
-                    var highMax = Convert.ToInt32(zzz[3]);
+                    var bounds = nameAndRange[1].Split('-');
+                    var normalMin = Convert.ToInt32(bounds[0]);
+                    var normalMax = Convert.ToInt32(bounds[1]);
+                    var highMin = Convert.ToInt32(bounds[2]);
+                    var highMax = Convert.ToInt32(bounds[3]);
 
                     {
                         var refineRange = new RefineRange
@@ -95,10 +95,10 @@ namespace Hope.Common.Model
         /// </summary>
         public bool Insert()
         {
-            var tl = MetaTable<RefineAttributeObject>.ItemList.FirstOrDefault(p => p.Id == Id);
-            if (tl != null)
+            var existing = MetaTable<RefineAttributeObject>.ItemList.FirstOrDefault(p => p.Id == Id);
+            if (existing != null)
             {
-                var index = MetaTable<RefineAttributeObject>.ItemList.IndexOf(tl);
+                var index = MetaTable<RefineAttributeObject>.ItemList.IndexOf(existing);
                 MetaTable<RefineAttributeObject>.ItemList[index] = this;
                 return true;
             }
