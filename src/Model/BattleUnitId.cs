@@ -25,8 +25,7 @@ namespace Hope.Common.Model
 
         public bool IsValid()
         {
-            bool valid = System.Enum.IsDefined(typeof(BattleCamp), Camp);
-            return valid;
+            return System.Enum.IsDefined(typeof(BattleCamp), Camp);
         }
 
         public BattleUnitId(BattleCamp camp, BattleRow row, BattleUnitOrder order)

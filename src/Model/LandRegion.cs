@@ -30,9 +30,7 @@ namespace Hope.Common.Model
         {
             // Name is the RegionY enum name followed by the column number, so RegionY must be
             // defined for every row value in use.
-            var regionYName = ((RegionY)this.RegionY).ToString();
-            var regionName = regionYName + RegionX;
-            return regionName;
+            return ((RegionY)this.RegionY).ToString() + RegionX;
         }
     }
 }

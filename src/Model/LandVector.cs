@@ -56,27 +56,22 @@ namespace Hope.Common.Model
             // Straight-line distance on the grid; (0,0) to (3,4) is 5.
             var dx = Math.Abs(X - lv.X);
             var dy = Math.Abs(Y - lv.Y);
-            var ttt = dx * dx + dy * dy;
-            var distance = Math.Sqrt(ttt);
-            return distance;
+            return Math.Sqrt(dx * dx + dy * dy);
         }
 
         public override string ToString()
         {
-            var msg = GetLvName(X, Y);
-            return msg;
+            return GetLvName(X, Y);
         }
 
         public static string GetLvName(short x, short y)
         {
-            var msg = $"X:{x},Y:{y}";
-            return msg;
+            return $"X:{x},Y:{y}";
         }
 
         public LandVectorClass LandVectorClass()
         {
-            var lvc = new LandVectorClass { X = X, Y = Y };
-            return lvc;
+            return new LandVectorClass { X = X, Y = Y };
         }
 
         /// <summary>

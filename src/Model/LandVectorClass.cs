@@ -13,8 +13,7 @@ namespace Hope.Common.Model
         /// </summary>
         public LandVector LandVector()
         {
-            var lv = new LandVector(X, Y);
-            return lv;
+            return new LandVector(X, Y);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Hope.Common.Protocol
                         // Each included property adds one empty block, so the output array has one
                         // slot per included property, in property order. A slot stays empty if
                         // nothing writes to it, as with an unsupported type.
-                        exprList.Add((System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Constant(new byte[] { }, typeof(byte[])));
+                        exprList.Add(System.Linq.Expressions.Expression.Constant(new byte[] { }, typeof(byte[])));
                         var property = typeof(T).GetProperty(propertyInfo.Name);
                         var xProperty = System.Linq.Expressions.Expression.Property(x, property);
                         // The code is baked into the compiled routine as a constant, so changing

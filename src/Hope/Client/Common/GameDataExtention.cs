@@ -14,7 +14,7 @@ namespace Hope.Client.Common
             var dicList = new List<Dictionary<byte, object>>();
             foreach (var contract in gameDataContracts)
             {
-                var dic = ((IGameDataContract)(object)contract).ToDictionary();
+                var dic = ((IGameDataContract)contract).ToDictionary();
                 dicList.Add(dic);
             }
 
