@@ -166,16 +166,16 @@ namespace Hope.Common.Protocol
                         //定义每一次接收参数的执行表达
                         var eachBlock = Expression.Call(Expression.Property(x, pro.Name), "Add", null, Expression.Convert(loopVar, arglist));
                         //判断是否为数组遍历执行
-                        var ex = HopeProtocol.ForEach(itemArray, loopVar, eachBlock);
+                        var addItems = HopeProtocol.ForEach(itemArray, loopVar, eachBlock);
                         var containCall = typeof(System.Collections.Generic.IDictionary<byte, object>).GetMethod("ContainsKey");
 
                         var containExpression = Expression.Call(dic, containCall, new Expression[] { Expression.Constant(proKeyLabel, typeof(byte)) });
-                        body.Add(Expression.IfThen(containExpression, Expression.Block(ctorW, ex)));
+                        body.Add(Expression.IfThen(containExpression, Expression.Block(ctorW, addItems)));
                     }
                     else
                     {
                         Console.WriteLine(string.Format("========= {0},{1},{2}", typeof(T), pro.Name, pro.PropertyType));
-                        var ep = Expression.Property(x, pro.Name);
+                        var target = Expression.Property(x, pro.Name);
                         // A direct cast from the decoded object. An enum property needs the
                         // decoded value to be boxed as that enum type, or unboxing throws at
                         // runtime.
@@ -183,11 +183,11 @@ namespace Hope.Common.Protocol
                         var containCall = typeof(System.Collections.Generic.IDictionary<byte, object>).GetMethod("ContainsKey");
 
                         var containExpression = Expression.Call(dic, containCall, new Expression[] { Expression.Constant(proKeyLabel, typeof(byte)) });
-                        body.Add(Expression.IfThen(containExpression, Expression.Block(Expression.Assign(ep, value))));
+                        body.Add(Expression.IfThen(containExpression, Expression.Block(Expression.Assign(target, value))));
                     }
                 }
             }
-            var b1 = Expression.Block(body);
+            var bodyBlock = Expression.Block(body);
 
             var returnTarget = Expression.Label(typeof(T));
             // T needs a public parameterless constructor. Properties whose tags are missing from
@@ -196,7 +196,7 @@ namespace Hope.Common.Protocol
                 Expression.Assign(dic, Expression.New(typeof(Dictionary<byte, object>))),//从扩展方法构建该的dic
                 Expression.Assign(x, Expression.New(typeof(T))),
                 Expression.Call(typeof(HopeProtocol).GetMethod("Deserialize", new[] { typeof(byte[]), typeof(Dictionary<byte, object>) }), b, dic),
-                b1,
+                bodyBlock,
                 Expression.Return(returnTarget, x), Expression.Label(returnTarget, x));
             Expression<Func<byte[], T>> fn = Expression.Lambda<Func<byte[], T>>(block, b);
             return fn.Compile();
